@@ -16,6 +16,22 @@ namespace Valve.VR
 		public virtual SteamVR_Action_Boolean TriggerDown { get { return SteamVR_Actions.brest22_TriggerDown; } }
 	}
 
+	public class SteamVR_Input_ActionSet_default : SteamVR_ActionSet
+	{
+	}
+
+	public class SteamVR_Input_ActionSet_platformer : SteamVR_ActionSet
+	{
+	}
+
+	public class SteamVR_Input_ActionSet_buggy : SteamVR_ActionSet
+	{
+	}
+
+	public class SteamVR_Input_ActionSet_mixedreality : SteamVR_ActionSet
+	{
+	}
+
     public class SteamVR_Actions
     {
         /// <summary>
